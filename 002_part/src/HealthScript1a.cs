@@ -1,0 +1,125 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Inherits Singleton&lt;HealthScript&gt;, not its own type.
+/// </summary>
+public class HealthScript1a : Singleton<HealthScript> {
+
+
+    public float max_health = 99.0f;
+    public float cur_health = 99.0f;
+    public Image healthBar;
+    public bool alive = true;
+    public DriveCar hitter;
+    public DriveCar1 hitter1;
+    private GameObject character1;
+    private GameObject character2;
+
+
+
+
+    // Use this for initialization
+    void Start()
+    {
+        alive = true;
+        cur_health = max_health;
+        SethealthBar();
+        // Both characters take the "lul2" tag, so both rays start from the same object.
+        character1 = GameObject.FindGameObjectWithTag("lul2");
+        character2 = GameObject.FindGameObjectWithTag("lul2");
+        hitter = GetComponent<DriveCar>();
+        hitter1 = GetComponent<DriveCar1>();
+
+    }
+
+    void DoDamage()
+    {
+        TakeDamage(0.2f);
+    }
+
+    public void TakeDamage(float amount)
+    {
+        // Once dead, hits are ignored.
+        if (!alive)
+            return;
+
+        // Death is checked before subtracting, so reaching zero only plays the animation on the
+        // next hit.
+        if (cur_health <= 0)
+        {
+            GetComponent<Animator>().Play("Death");
+            cur_health = 0;
+            alive = false;
+        }
+
+        // The dying hit still subtracts, leaving negative health that the bar clamps to zero.
+        cur_health -= amount;
+        SethealthBar();
+    }
+
+    public void SethealthBar()
+    {
+        // For example 24.75 / 99 gives 0.25, quarter width; the clamp keeps the bar between 0 and
+        // 1.
+        float ratio = cur_health / max_health;
+        healthBar.transform.localScale = new Vector3(Mathf.Clamp(ratio, 0, 1), healthBar.transform.localScale.y, healthBar.transform.localScale.z);
+    }
+
+
+    /// <summary>
+    /// The range argument is unused; the first collider hit decides whether damage lands.
+    /// </summary>
+    public void DestroyBlock1(float range)
+    {
+
+        Ray ray = new Ray(character1.transform.position, character1.transform.forward);
+        Debug.Log("dsadasdasdasdsad");
+
+        RaycastHit hit;
+        if (Physics.Raycast(ray, out hit))
+        {
+            if (hit.collider.gameObject.CompareTag("Player"))
+            {
+                TakeDamage(2.5f);
+                Debug.Log("lkjlkj");
+            }
+        }
+    }
+
+    /// <summary>
+    /// Same as DestroyBlock1 but with 5 damage and the character2 reference.
+    /// </summary>
+    public void DestroyBlock2(float range)
+    {
+
+        Ray ray = new Ray(character2.transform.position, character2.transform.forward);
+        Debug.Log("dsadasdasdasdsad");
+
+        RaycastHit hit;
+        if (Physics.Raycast(ray, out hit))
+        {
+            if (hit.collider.gameObject.CompareTag("Player"))
+            {
+                TakeDamage(5f);
+                Debug.Log("lkjlkj");
+            }
+        }
+    }
+
+    /// <summary>
+    /// The offset position is computed and then discarded.
+    /// </summary>
+    public void DestroyBlockAt(RaycastHit hit)
+    {
+        Vector3 pos;
+
+
+        pos = hit.point;
+        pos += hit.normal * 1.2f;
+
+
+
+
+    }
+}
