@@ -39,6 +39,7 @@ public class Health : MonoBehaviour {
 	public Health ()
 	{
 		healthRegenEnabled=true;
+		healthPoints=99;// sets initial healthPoints
 	}
 	
 	public virtual void Main(){}

@@ -7,6 +7,11 @@ public class HealthDamage : MonoBehaviour
     private float damageTimer = 0f;
     private Health healthScript;
 
+    void Start()
+    {
+        healthScript = GameObject.FindGameObjectWithTag("Player").GetComponent<Health>();
+    }
+
     void OnTriggerEnter(Collider other)
     {
 

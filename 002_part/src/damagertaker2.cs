@@ -27,7 +27,7 @@ public class damagertaker2 : MonoBehaviour {
         if(oth.CompareTag("Player"))
 
         {
-            healthscript.TakeDamage2(healthscript.damage);
+            healthscript.TakeDamage2(damage);
          }
         else
         {

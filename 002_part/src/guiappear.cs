@@ -8,7 +8,7 @@ public class guiappear : MonoBehaviour
     [SerializeField] private Image image1;
     [SerializeField] private Text texter;
    
-    public void start()
+    public void Start()
     {
 
         attack2.enabled = false;

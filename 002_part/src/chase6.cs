@@ -1,0 +1,12 @@
+using UnityEngine;
+
+/// <summary>
+/// Chase of the "lul2" opponent aimed at the DriveCar1 player; its strike is HealthScript.DestroyBlock1 (2.5).
+/// </summary>
+public class chase6 : chase
+{
+    protected override void Strike()
+    {
+        Singleton<HealthScript>.Instance.DestroyBlock1(reach);
+    }
+}
