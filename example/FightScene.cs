@@ -16,13 +16,11 @@ public class FightScene
     public FightScene(bool driveCar1 = true)
     {
         new GameObject("GameManager").AddComponent<GameManager>();
-        attack1 = Ui("attack1");
-        attack1.tag = "attack1";
-        attack2 = Ui("attack2");
-        attack2.tag = "attack2";
-        gameOverText = Ui("GameOverText");
-        punkwin = Ui("punkwin");
-        youwintext = Ui("youwintext");
+        attack1 = new GameObject("attack1") { tag = "attack1" };
+        attack2 = new GameObject("attack2") { tag = "attack2" };
+        gameOverText = new GameObject("GameOverText");
+        punkwin = new GameObject("punkwin");
+        youwintext = new GameObject("youwintext");
         var player1 = Character("player1", "Player", new Vector3(0, 0, 0));
         player1.AddComponent<DriveCar1>();
         var player2 = Character("player2", "Player", new Vector3(0, 0, 0));
@@ -31,19 +29,20 @@ public class FightScene
         otherPlayer = driveCar1 ? player2 : player1;
         otherPlayer.SetActive(false);
         health = player.AddComponent<HealthScript>();
-        health.healthBar = Ui("PlayerHealthBar").AddComponent<Image>();
-        health.RestartButton = Ui("RestartButton").AddComponent<Button>();
-        health.MainmenuButton = Ui("MainmenuButton").AddComponent<Button>();
+        health.healthBar = new GameObject("PlayerHealthBar").AddComponent<Image>();
+        health.RestartButton = new GameObject("RestartButton").AddComponent<Button>();
+        health.MainmenuButton = new GameObject("MainmenuButton").AddComponent<Button>();
         health.player1 = player1;
         health.player2 = player2;
         health.gameOverText = gameOverText;
-        Ui("meeple").transform.SetParent(player.transform);
-        foreach (var hidden in new[] { gameOverText, punkwin, youwintext, health.transform.GetChild(0).gameObject })
+        var meeple = new GameObject("meeple");
+        meeple.transform.SetParent(player.transform);
+        foreach (var hidden in new[] { gameOverText, punkwin, youwintext, meeple })
             hidden.SetActive(false);
 
         lul1 = Character("lul1", "lul1", new Vector3(0, 0, 6));
         health1 = lul1.AddComponent<HealthScript1>();
-        health1.healthBar2 = Ui("Lul1HealthBar").AddComponent<Image>();
+        health1.healthBar2 = new GameObject("Lul1HealthBar").AddComponent<Image>();
         health1.punkwin = punkwin;
         lul1.AddComponent<chase2>().player = player1.transform;
         lul1.AddComponent<chase5>().player = player2.transform;
@@ -51,7 +50,7 @@ public class FightScene
         lul2 = Character("lul2", "lul2", new Vector3(6, 0, 6));
         lul2.GetComponent<Collider>().isTrigger = true;
         health2 = lul2.AddComponent<HealthScript2>();
-        health2.healthBar1 = Ui("Lul2HealthBar").AddComponent<Image>();
+        health2.healthBar1 = new GameObject("Lul2HealthBar").AddComponent<Image>();
         health2.punkwin = punkwin;
         health2.youwintext = youwintext;
         lul2.AddComponent<damagertaker2>();
@@ -67,10 +66,5 @@ public class FightScene
         character.AddComponent<Rigidbody>();
         character.AddComponent<Animator>();
         return character;
-    }
-
-    static GameObject Ui(string name)
-    {
-        return new GameObject(name);
     }
 }

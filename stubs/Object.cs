@@ -29,7 +29,7 @@ namespace UnityEngine
         /// <summary>The first component of type T on an active object, enabled or not.</summary>
         public static T FindObjectOfType<T>() where T : Object
         {
-            return GameObject.all.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>().FirstOrDefault();
+            return GameObject.Active<T>().FirstOrDefault();
         }
     }
 
@@ -65,6 +65,9 @@ namespace UnityEngine
         }
 
         public T GetComponent<T>() where T : Component => components.OfType<T>().FirstOrDefault();
+
+        /// <summary>The components of type T on active objects.</summary>
+        internal static IEnumerable<T> Active<T>() => all.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<T>();
 
         public static GameObject Find(string name) => all.FirstOrDefault(o => o.activeInHierarchy && o.name == name);
 

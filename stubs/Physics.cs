@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine's physics: box colliders, rays and bodies moved by their velocity.
 using System;
-using System.Linq;
 
 namespace UnityEngine
 {
@@ -79,7 +78,7 @@ namespace UnityEngine
         {
             hitInfo = default;
             float nearest = float.PositiveInfinity;
-            foreach (var collider in GameObject.all.Where(o => o.activeInHierarchy).SelectMany(o => o.components).OfType<Collider>())
+            foreach (var collider in GameObject.Active<Collider>())
             {
                 if (collider.Raycast(ray, out float distance, out Vector3 normal) && distance < nearest)
                 {
