@@ -9,6 +9,7 @@ public class FightTests : SceneTest
     {
         var scene = new FightScene();
         var body = scene.player.GetComponent<Rigidbody>();
+        var animator = scene.player.GetComponent<Animator>();
         body.isKinematic = true;
         Input.axes["Vertical"] = 1;
         Frames(3);
@@ -19,8 +20,12 @@ public class FightTests : SceneTest
         Assert.False(scene.lul2.GetComponent<chase4>().enabled || scene.lul1.GetComponent<chase5>().enabled);
 
         Singleton<GameManager>.Instance.attackBtnPressed();
-        Frames(3);
-        Assert.Equal(99 - 27, scene.health1.cur_health);
+        Frames(1);
+        // The animator's controller takes the attack trigger; the driver must not force "run" back.
+        animator.Play("attack");
+        Frames(2);
+        Assert.Equal("attack", animator.state);
+        Assert.Equal(99 - 9, scene.health1.cur_health);
         Assert.Equal(99, scene.health2.cur_health);
         Frames(10);
         Assert.True(scene.health.cur_health < 99);
@@ -47,33 +52,35 @@ public class FightTests : SceneTest
         Frames(1);
         Assert.False(animator.parameters["isidle"]);
         Assert.True(animator.parameters["hit"]);
+        animator.Play("hit");
         popp1.transform.position = new Vector3(0, 0, -5);
         Frames(1);
         Assert.True(animator.parameters["isidle"]);
+        Assert.Equal("hit", animator.state);
         driver.Attacker2();
         driver.eater();
         Assert.True(animator.parameters["attack2"] && animator.parameters["eating"]);
 
         Singleton<GameManager>.Instance.runBtnPressed();
         Frames(2);
-        Assert.Equal(99 - 18, scene.health1.cur_health);
+        Assert.Equal(99 - 9, scene.health1.cur_health);
         Assert.False(scene.attack2.activeSelf);
         Assert.False(scene.lul1.GetComponent<chase2>().enabled || scene.lul2.GetComponent<chase6>().enabled);
     }
 
     [Fact]
-    public void Lul1DiesOnTheHitAfterZeroAndStandsStill()
+    public void Lul1DiesOnTheHitThatReachesZeroAndStandsStill()
     {
         var scene = new FightScene();
         var animator = scene.lul1.GetComponent<Animator>();
-        Singleton<GameManager>.Instance.attackBtnPressed();
-        Frames(11);
-        Assert.Equal(0, scene.health1.cur_health);
-        Assert.Equal(0, scene.health1.healthBar2.transform.localScale.x);
+        Attacks(10);
+        Assert.Equal(9, scene.health1.cur_health);
         Assert.NotEqual("Death", animator.state);
         Assert.False(scene.punkwin.activeSelf);
 
-        Frames(1);
+        Attacks(2);
+        Assert.Equal(0, scene.health1.cur_health);
+        Assert.Equal(0, scene.health1.healthBar2.transform.localScale.x);
         Assert.Equal("Death", animator.state);
         Assert.False(scene.lul1.GetComponent<chase2>().enabled || scene.lul1.GetComponent<chase5>().enabled);
         Assert.True(scene.punkwin.activeSelf);
@@ -83,20 +90,20 @@ public class FightTests : SceneTest
     }
 
     [Fact]
-    public void Lul2InFrontTakesTheHitsAndDiesOnTheHitAfterZero()
+    public void Lul2InFrontTakesTheHitsAndDiesOnTheHitThatReachesZero()
     {
         var scene = new FightScene();
         var animator = scene.lul2.GetComponent<Animator>();
         scene.lul1.transform.position = new Vector3(-6, 0, 6);
         scene.lul2.transform.position = new Vector3(0, 0, 6);
-        Singleton<GameManager>.Instance.attackBtnPressed();
-        Frames(11);
-        Assert.Equal(0, scene.health2.cur_health);
+        Attacks(10);
+        Assert.Equal(9, scene.health2.cur_health);
         Assert.Equal(99, scene.health1.cur_health);
         Assert.True(animator.parameters["hit2"] && animator.parameters["isidle2"]);
         Assert.False(scene.youwintext.activeSelf);
 
-        Frames(1);
+        Attacks(1);
+        Assert.Equal(0, scene.health2.cur_health);
         Assert.Equal("Death", animator.state);
         Assert.False(scene.lul2.GetComponent<chase4>().enabled || scene.lul2.GetComponent<chase6>().enabled);
         Assert.True(scene.punkwin.activeSelf && scene.youwintext.activeSelf);
@@ -125,19 +132,27 @@ public class FightTests : SceneTest
     }
 
     [Fact]
-    public void ChaseStrikesBringThePlayerDownAndTheHitAfterZeroEndsTheGame()
+    public void ChaseStrikesBringThePlayerDownAndTheHitThatReachesZeroEndsTheGame()
     {
         var scene = new FightScene();
         FramesUntil(() => scene.health.cur_health <= 0);
+        Assert.Equal(0, scene.health.cur_health);
         Assert.Equal(0, scene.health.healthBar.transform.localScale.x);
-        Assert.True(scene.health.alive);
-        Assert.False(scene.gameOverText.activeSelf || scene.health.RestartButton.gameObject.activeSelf);
-
-        FramesUntil(() => !scene.health.alive);
+        Assert.False(scene.health.alive);
         Assert.Equal("Death", scene.player.GetComponent<Animator>().state);
         Assert.False(scene.player.GetComponent<DriveCar1>().enabled);
         Assert.True(scene.otherPlayer.GetComponent<DriveCar>().enabled);
         Assert.True(scene.gameOverText.activeSelf && scene.health.RestartButton.gameObject.activeSelf && scene.health.MainmenuButton.gameObject.activeSelf);
         Assert.True(scene.player.transform.GetChild(0).gameObject.activeSelf);
+    }
+
+    /// <summary>Presses the attack button once a frame.</summary>
+    static void Attacks(int count)
+    {
+        for (int attack = 0; attack < count; attack++)
+        {
+            Singleton<GameManager>.Instance.attackBtnPressed();
+            Frames(1);
+        }
     }
 }

@@ -82,7 +82,7 @@ public class OnFootTests : SceneTest
         Frames(1);
         Input.axes["Vertical"] = 0;
         Singleton<GameManager>.Instance.attackBtnPressed();
-        Frames(1);
+        Frames(2);
         Assert.Equal(94, lul1Health.cur_health);
         Assert.Equal("attack", player.GetComponent<Animator>().state);
     }

@@ -7,8 +7,11 @@ using Xunit;
 public class SceneScriptTests : SceneTest
 {
     [Fact]
-    public void OtherHealthBarsScaleAndDieOnTheHitAfterZero()
+    public void OtherHealthBarsScaleAndDieOnTheHitThatReachesZero()
     {
+        Body("player", "Player", new Vector3(0, 0, 3));
+        Body("lul1", "lul1", Vector3.zero);
+        Body("lul2", "lul2", new Vector3(5, 0, 0));
         var three = new GameObject("three");
         var animator3 = three.AddComponent<Animator>();
         var script3 = three.AddComponent<HealthScript3>();
@@ -19,6 +22,10 @@ public class SceneScriptTests : SceneTest
         script1a.healthBar = new GameObject("bar1a").AddComponent<Image>();
         var plain = new GameObject("plain").AddComponent<health1>();
         Frames(1);
+        // DestroyBlock2 strikes from the "lul1" opponent, which faces the Player.
+        script1a.DestroyBlock2(0);
+        Assert.Equal(94, script1a.cur_health);
+        script1a.cur_health = 99;
         var bars = new (Action<float> takeDamage, Image bar, Animator animator)[]
         {
             (script3.TakeDamage, script3.healthBar3, animator3),
@@ -28,14 +35,14 @@ public class SceneScriptTests : SceneTest
         {
             takeDamage(49.5f);
             Assert.Equal(0.5f, bar.transform.localScale.x);
-            takeDamage(49.5f);
+            takeDamage(49);
             Assert.Null(animator.state);
             takeDamage(1);
             Assert.Equal("Death", animator.state);
             takeDamage(1);
         }
-        Assert.Equal(-1, script3.cur_health);
-        Assert.Equal(-1, script1a.cur_health);
+        Assert.Equal(0, script3.cur_health);
+        Assert.Equal(0, script1a.cur_health);
 
         plain.TakeDamage(50);
         Assert.Equal(94, plain.cur_health);

@@ -29,10 +29,10 @@ public class CharacterControl : MonoBehaviour
         // initializing the winText
         winText.text = " ";
         moveSpeed = 1;
+        GetComponent<Animator>().Play("run");
     }
     public void FixedUpdate()
     {
-        GetComponent<Animator>().Play("run");
          var horizontalAxis = CrossPlatformInputManager.GetAxis("Horizontal");
          var verticalAxis = CrossPlatformInputManager.GetAxis("Vertical");
 

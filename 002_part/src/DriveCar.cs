@@ -27,13 +27,13 @@ public class DriveCar : Singleton<DriveCar>
         // FindGameObjectWithTag finds only active objects, so the attack2 button must be active
         // when Start runs.
         button2 = GameObject.FindGameObjectWithTag("attack2");
+        GetComponent<Animator>().Play("run");
 
     }
 
     // Update is called once per frame
     void Update()
     {
-        GetComponent<Animator>().Play("run");
         // Values are per second: full input moves 10 units and turns 25 degrees each second.
         var translation = CrossPlatformInputManager.GetAxis("Vertical") * speed;
         var rotation = CrossPlatformInputManager.GetAxis("Horizontal") * rotationSpeed;
@@ -59,8 +59,7 @@ public class DriveCar : Singleton<DriveCar>
 
 
 
-            // Nothing here clears these flags, so Attacker runs every frame while any one of them
-            // stays set.
+            // Attacker clears these flags, so one press gives one attack.
             if (Singleton<GameManager>.Instance.IsAttacking == true || Singleton<GameManager>.Instance.IsRunning == true || Singleton<GameManager>.Instance.Isidle == true)
         {
             Attacker();
@@ -86,6 +85,9 @@ public class DriveCar : Singleton<DriveCar>
         Singleton<HealthScript1>.Instance.DestroyBlock(5f);
         Singleton<HealthScript2>.Instance.DestroyBlock(5f);
         anim.SetBool("isidle", true);
+        Singleton<GameManager>.Instance.IsAttacking = false;
+        Singleton<GameManager>.Instance.IsRunning = false;
+        Singleton<GameManager>.Instance.Isidle = false;
 
     }
     public void Attacker2()

@@ -23,12 +23,12 @@ public class DriveCar1 : Singleton<DriveCar1>
         rb = GetComponent<Rigidbody>();
         character = GameObject.FindGameObjectWithTag("Player");
         button1 = GameObject.FindGameObjectWithTag("attack1");
+        GetComponent<Animator>().Play("run");
     }
 
     // Update is called once per frame
     void Update()
     {
-        GetComponent<Animator>().Play("run");
         // Set every frame, so the Rigidbody always stays under physics, whatever Attacker2 or the
         // inspector set.
         rb.isKinematic = false;
@@ -53,8 +53,7 @@ public class DriveCar1 : Singleton<DriveCar1>
 
 
         
-        // These flags are not cleared here, so Attacker repeats every frame while any one stays
-        // true.
+        // Attacker clears these flags, so one press gives one attack.
         if (Singleton<GameManager>.Instance.IsAttacking == true || Singleton<GameManager>.Instance.IsRunning == true || Singleton<GameManager>.Instance.Isidle == true)
         {
             Attacker();
@@ -82,6 +81,9 @@ public class DriveCar1 : Singleton<DriveCar1>
         Singleton<HealthScript1>.Instance.DestroyBlock(5f);
         Singleton<HealthScript2>.Instance.DestroyBlock(5f);
         anim.SetBool("isidle", true);
+        Singleton<GameManager>.Instance.IsAttacking = false;
+        Singleton<GameManager>.Instance.IsRunning = false;
+        Singleton<GameManager>.Instance.Isidle = false;
 
     }
     public void Attacker2()
@@ -116,10 +118,8 @@ public class DriveCar1 : Singleton<DriveCar1>
     {
         if (other.gameObject.CompareTag("popp1"))
         {
-            // The later SetBool in the same call wins, so isidle ends false after leaving popp1.
             anim.SetBool("isidle", true);
             Debug.Log("awesome man u did it");
-            anim.SetBool("isidle", false);
 
         }
 

@@ -58,8 +58,8 @@ public class HealthScript : Singleton<HealthScript> {
         if (!alive)
             return;
 
-        // Death is checked before subtracting, so health dropping to zero triggers it only on the
-        // next hit.
+        // Death is checked after subtracting, so the hit that brings health to zero ends the game.
+        cur_health -= amount;
         if (cur_health <= 0)
         {
             GetComponent<Animator>().Play("Death");
@@ -84,8 +84,6 @@ public class HealthScript : Singleton<HealthScript> {
 
         }
 
-        // Still runs on the dying hit, leaving health below zero; the bar's clamp hides that.
-        cur_health -= amount;
         SethealthBar();
     }
 

@@ -38,10 +38,16 @@ public class HealthScript1 : Singleton<HealthScript1> {
     }
 
     /// <summary>
-    /// There is no alive guard, so each hit after death repeats the death steps.
+    /// Once dead, hits are ignored.
     /// </summary>
     public void TakeDamage1(float amount)
     {
+        if (!alive)
+            return;
+
+        // For example 99 health takes eleven 9-point hits to reach zero, and the eleventh triggers
+        // death.
+        cur_health -= amount;
         if (cur_health <= 0)
         {
             cur_health = 0;
@@ -54,9 +60,6 @@ public class HealthScript1 : Singleton<HealthScript1> {
             alive = false;
         }
 
-        // For example 99 health takes eleven 9-point hits to reach zero and a twelfth to trigger
-        // death.
-        cur_health -= amount;
         SethealthBar1();
     }
 

@@ -25,9 +25,9 @@ public class HealthScript1a : Singleton<HealthScript> {
         alive = true;
         cur_health = max_health;
         SethealthBar();
-        // Both characters take the "lul2" tag, so both rays start from the same object.
+        // character1 takes the "lul2" tag and character2 takes "lul1".
         character1 = GameObject.FindGameObjectWithTag("lul2");
-        character2 = GameObject.FindGameObjectWithTag("lul2");
+        character2 = GameObject.FindGameObjectWithTag("lul1");
         hitter = GetComponent<DriveCar>();
         hitter1 = GetComponent<DriveCar1>();
 
@@ -44,8 +44,8 @@ public class HealthScript1a : Singleton<HealthScript> {
         if (!alive)
             return;
 
-        // Death is checked before subtracting, so reaching zero only plays the animation on the
-        // next hit.
+        // Death is checked after subtracting, so the hit that reaches zero plays the animation.
+        cur_health -= amount;
         if (cur_health <= 0)
         {
             GetComponent<Animator>().Play("Death");
@@ -53,8 +53,6 @@ public class HealthScript1a : Singleton<HealthScript> {
             alive = false;
         }
 
-        // The dying hit still subtracts, leaving negative health that the bar clamps to zero.
-        cur_health -= amount;
         SethealthBar();
     }
 

@@ -37,11 +37,14 @@ public class HealthScript2 : Singleton<HealthScript2>
     }
 
     /// <summary>
-    /// There is no alive guard, so hits after death disable chasing and show the win screen again.
+    /// Once dead, hits are ignored.
     /// </summary>
     public void TakeDamage2(float amount)
     {
+        if (!alive)
+            return;
 
+        cur_health -= amount;
         if (cur_health <= 0)
         {
             cur_health = 0;
@@ -54,8 +57,6 @@ public class HealthScript2 : Singleton<HealthScript2>
             alive = false;
         }
 
-        // Runs after the death block too, leaving negative health, which the bar clamps to zero.
-        cur_health -= amount;
         SethealthBar2();
     }
 

@@ -31,7 +31,8 @@ public class HealthScript3 : MonoBehaviour {
         if (!alive)
             return;
 
-        // Death is checked before subtracting, so it takes one extra hit after reaching zero.
+        // Death is checked after subtracting, so the hit that reaches zero plays the animation.
+        cur_health -= amount;
         if (cur_health <= 0)
         {
             GetComponent<Animator>().Play("Death");
@@ -39,14 +40,13 @@ public class HealthScript3 : MonoBehaviour {
             alive = false;
         }
 
-        cur_health -= amount;
         SethealthBar();
     }
 
     public void SethealthBar()
     {
         float ratio = cur_health / max_health;
-        // Clamping keeps the bar width between 0 and 1, even after health goes negative.
+        // Clamping keeps the bar width between 0 and 1.
         healthBar3.transform.localScale = new Vector3(Mathf.Clamp(ratio, 0, 1), healthBar3.transform.localScale.y, healthBar3.transform.localScale.z);
     }
 }
