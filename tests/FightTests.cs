@@ -78,7 +78,7 @@ public class FightTests : SceneTest
         Assert.NotEqual("Death", animator.state);
         Assert.False(scene.punkwin.activeSelf);
 
-        Attacks(2);
+        Attacks(1);
         Assert.Equal(0, scene.health1.cur_health);
         Assert.Equal(0, scene.health1.healthBar2.transform.localScale.x);
         Assert.Equal("Death", animator.state);
