@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Builds the fight scene of part 002 the way Unity loads it: its objects, the game's components and
+/// Builds the fight scene the way Unity loads it: its objects, the game's components and
 /// their Inspector fields. The player on foot drives with DriveCar1; the second player, with
 /// DriveCar, waits inactive (or the other way round, for driveCar1 false).
 /// </summary>

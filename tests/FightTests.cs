@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The fight scene of part 002, as the example builds it.</summary>
+/// <summary>The fight scene, as the example builds it.</summary>
 public class FightTests : SceneTest
 {
     [Fact]

@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-public class Part001Tests : SceneTest
+public class HealthAndDamageTests : SceneTest
 {
     [Fact]
     public void HealthRegensUpTo100AndStaysAt0OnceDead()
