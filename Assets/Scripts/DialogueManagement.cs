@@ -2,16 +2,16 @@ using UnityEngine;
 
 public class DialogueManagement : MonoBehaviour {
     GameObject gameobject;
-    DialogueManager dialoguer;
-    DialogueTrigger dialoguer1;
+    DialogueManager dialogueManager;
+    DialogueTrigger dialogueTrigger;
    
     // Use this for initialization
     void Start()
     {
         // Both components must be on this same GameObject, or the trigger calls below have nothing
         // to call.
-        dialoguer = GetComponent<DialogueManager>();
-        dialoguer1 = GetComponent<DialogueTrigger>();
+        dialogueManager = GetComponent<DialogueManager>();
+        dialogueTrigger = GetComponent<DialogueTrigger>();
     }
 	
 	// Update is called once per frame
@@ -23,16 +23,16 @@ public class DialogueManagement : MonoBehaviour {
     /// A "w" object starts the dialogue and then shows a sentence. A "wolf" object only moves on to
     /// the next sentence.
     /// </summary>
-    public void OnTriggerEnter(Collider Other)
+    public void OnTriggerEnter(Collider other)
     {
-        if (Other.gameObject.CompareTag("w"))
+        if (other.gameObject.CompareTag("w"))
         {
-            dialoguer1.TriggerDialogue();
-            dialoguer.DisplayNextSentence();
+            dialogueTrigger.TriggerDialogue();
+            dialogueManager.DisplayNextSentence();
         }
-        else if(Other.gameObject.CompareTag("wolf"))
+        else if(other.gameObject.CompareTag("wolf"))
         {
-            dialoguer.DisplayNextSentence();
+            dialogueManager.DisplayNextSentence();
         }
       }
 }

@@ -12,8 +12,8 @@ public class HealthScript : Singleton<HealthScript> {
     public float cur_health = 99.0f;
     public Image healthBar;
     public bool alive = true;
-    private GameObject character1;
-    private GameObject character2;
+    private GameObject lul2;
+    private GameObject lul1;
     private DriveCar driver;
     private DriveCar1 driver1;
     public Button QuitButton;
@@ -32,9 +32,8 @@ public class HealthScript : Singleton<HealthScript> {
         alive = true;
         cur_health = max_health;
         SethealthBar();
-        // Note the crossing: character1 takes the "lul2" tag and character2 takes "lul1".
-        character1 = GameObject.FindGameObjectWithTag("lul2");
-        character2 = GameObject.FindGameObjectWithTag("lul1");
+        lul2 = GameObject.FindGameObjectWithTag("lul2");
+        lul1 = GameObject.FindGameObjectWithTag("lul1");
         driver = GetComponent<DriveCar>();
         driver1 = GetComponent<DriveCar1>();
         // Restart and main menu stay hidden until this character dies.
@@ -100,7 +99,7 @@ public class HealthScript : Singleton<HealthScript> {
     public void DestroyBlock1(float range)
     {
         
-        Ray ray = new Ray(character1.transform.position, character1.transform.forward);
+        Ray ray = new Ray(lul2.transform.position, lul2.transform.forward);
         Debug.Log("dsadasdasdasdsad");
 
         RaycastHit hit;
@@ -117,12 +116,12 @@ public class HealthScript : Singleton<HealthScript> {
     }
 
     /// <summary>
-    /// Like DestroyBlock1, but the ray starts from character2 and deals 5 instead of 2.5.
+    /// Like DestroyBlock1, but the ray starts from the "lul1" opponent and deals 5 instead of 2.5.
     /// </summary>
     public void DestroyBlock2(float range)
     {
 
-        Ray ray = new Ray(character2.transform.position, character2.transform.forward);
+        Ray ray = new Ray(lul1.transform.position, lul1.transform.forward);
         Debug.Log("dsadasdasdasdsad");
 
         RaycastHit hit;

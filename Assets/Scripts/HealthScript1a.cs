@@ -13,8 +13,8 @@ public class HealthScript1a : Singleton<HealthScript> {
     public bool alive = true;
     public DriveCar hitter;
     public DriveCar1 hitter1;
-    private GameObject character1;
-    private GameObject character2;
+    private GameObject lul2;
+    private GameObject lul1;
 
 
 
@@ -25,9 +25,8 @@ public class HealthScript1a : Singleton<HealthScript> {
         alive = true;
         cur_health = max_health;
         SethealthBar();
-        // character1 takes the "lul2" tag and character2 takes "lul1".
-        character1 = GameObject.FindGameObjectWithTag("lul2");
-        character2 = GameObject.FindGameObjectWithTag("lul1");
+        lul2 = GameObject.FindGameObjectWithTag("lul2");
+        lul1 = GameObject.FindGameObjectWithTag("lul1");
         hitter = GetComponent<DriveCar>();
         hitter1 = GetComponent<DriveCar1>();
 
@@ -71,7 +70,7 @@ public class HealthScript1a : Singleton<HealthScript> {
     public void DestroyBlock1(float range)
     {
 
-        Ray ray = new Ray(character1.transform.position, character1.transform.forward);
+        Ray ray = new Ray(lul2.transform.position, lul2.transform.forward);
         Debug.Log("dsadasdasdasdsad");
 
         RaycastHit hit;
@@ -86,12 +85,12 @@ public class HealthScript1a : Singleton<HealthScript> {
     }
 
     /// <summary>
-    /// Same as DestroyBlock1 but with 5 damage and the character2 reference.
+    /// Same as DestroyBlock1 but with 5 damage and the ray from the "lul1" opponent.
     /// </summary>
     public void DestroyBlock2(float range)
     {
 
-        Ray ray = new Ray(character2.transform.position, character2.transform.forward);
+        Ray ray = new Ray(lul1.transform.position, lul1.transform.forward);
         Debug.Log("dsadasdasdasdsad");
 
         RaycastHit hit;

@@ -7,11 +7,11 @@ public class damagertaker2 : MonoBehaviour {
     
 
     public float damage;
-    private HealthScript2 healthscript;
+    private HealthScript2 healthScript;
     // Use this for initialization
     void Start()
     {
-        healthscript = GetComponent<HealthScript2>();
+        healthScript = GetComponent<HealthScript2>();
     }
 
     // Update is called once per frame
@@ -20,14 +20,14 @@ public class damagertaker2 : MonoBehaviour {
 
     }
 
-    void OnTriggerEnter(Collider oth)
+    void OnTriggerEnter(Collider other)
     {
         // A new roll on every trigger entry, whatever the tag. The float Range allows 11 to 21.
         damage = Random.Range(11f, 21f);
-        if(oth.CompareTag("Player"))
+        if(other.CompareTag("Player"))
 
         {
-            healthscript.TakeDamage2(damage);
+            healthScript.TakeDamage2(damage);
          }
         else
         {
