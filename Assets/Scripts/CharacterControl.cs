@@ -44,8 +44,7 @@ public class CharacterControl : MonoBehaviour
         {
             moveSpeed = 8;
             anim.SetBool("run", true);
-            Quaternion newRotation = Quaternion.LookRotation(movement, Vector3.up);
-            transform.rotation = newRotation;
+            transform.rotation = Quaternion.LookRotation(movement, Vector3.up);
         }
         else
         {

@@ -64,20 +64,20 @@ public class HealthScript : Singleton<HealthScript> {
             GetComponent<Animator>().Play("Death");
             // Only one driver is disabled, chosen by whichever player object is active; player1 is
             // checked first.
-            if (player1.gameObject.activeInHierarchy)
+            if (player1.activeInHierarchy)
             {
                 driver1.enabled = false;
             }
-            else if (player2.gameObject.activeInHierarchy)
+            else if (player2.activeInHierarchy)
             {
                 driver.enabled = false;
             }
             cur_health = 0;
-            gameOverText.gameObject.SetActive(true);
+            gameOverText.SetActive(true);
             RestartButton.gameObject.SetActive(true);
             MainmenuButton.gameObject.SetActive(true);
             // The first child is found and shown here, so this object needs at least one child.
-            meeple = this.gameObject.transform.GetChild(0);
+            meeple = transform.GetChild(0);
             meeple.gameObject.SetActive(true);
             alive = false;
 

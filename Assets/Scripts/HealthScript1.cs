@@ -56,7 +56,7 @@ public class HealthScript1 : Singleton<HealthScript1> {
             // line throws.
             GetComponent<chase2>().enabled = false;
             GetComponent<chase5>().enabled = false;
-            punkwin.gameObject.SetActive(true);
+            punkwin.SetActive(true);
             alive = false;
         }
 

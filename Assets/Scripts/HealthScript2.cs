@@ -52,8 +52,8 @@ public class HealthScript2 : Singleton<HealthScript2>
             // Both chase4 and chase6 must be present, or this line throws.
             GetComponent<chase4>().enabled = false;
             GetComponent<chase6>().enabled = false;
-            punkwin.gameObject.SetActive(true);
-            youwintext.gameObject.SetActive(true);
+            punkwin.SetActive(true);
+            youwintext.SetActive(true);
             alive = false;
         }
 
